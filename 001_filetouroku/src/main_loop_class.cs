@@ -77,7 +77,7 @@ namespace file_touroku
                     }
 
                     // dir /s /b lists folders as well as files, so File.Exists keeps only files.
-                    if (File.Exists(asd) == true)
+                    if (File.Exists(asd.Trim()) == true)
                     {
                         files_2.Add(asd);
                     }
@@ -566,8 +566,7 @@ namespace file_touroku
                 _Form1.Invoke(new progDelegate(_Form1.prog), new object[] { 0, 1 });
             }
 
-            // Drive mode writes to the database named in textBox5, while the folder modes write to
-            // path.db.
+            // Drive mode writes to the database named in textBox5, as the folder modes do.
             string Out_file_db = _Form1.textBox5.Text;
             if (string.IsNullOrEmpty(Out_file_db) == true)
             {
@@ -747,7 +746,7 @@ namespace file_touroku
 
                                     //テキストボックスの中身の取得
                                     bool getfalg = false;
-                                    if (Regex.IsMatch(files_path, @".(pdf|doc|docx)", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(files_path, @"\.(pdf|doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
                                         getfalg = true;
                                     }
@@ -793,16 +792,14 @@ namespace file_touroku
 
                                         //テキストファイル読み込み
                                         string contents = "";
-                                        // The doc check runs after the pdf check, so when both
-                                        // patterns match the path, the Word reader's text wins.
                                         if (getfalg == true)
                                         {
                                             //pdf・doc・docxファイルの処理
-                                            if (Regex.IsMatch(files_path, @".pdf", RegexOptions.IgnoreCase) == true)
+                                            if (Regex.IsMatch(files_path, @"\.pdf$", RegexOptions.IgnoreCase) == true)
                                             {
                                                 contents = pdf_reader(files_path);
                                             }
-                                            if (Regex.IsMatch(files_path, @".(doc|docx)", RegexOptions.IgnoreCase) == true)
+                                            if (Regex.IsMatch(files_path, @"\.(doc|docx)$", RegexOptions.IgnoreCase) == true)
                                             {
                                                 contents = doc_reader(files_path);
                                             }
@@ -1232,8 +1229,8 @@ namespace file_touroku
 
 
         /// <summary>
-        /// Inserts each listed file into table1 of path.db within one transaction. If path.db does
-        /// not exist in the working folder, nothing is written and no message is shown.
+        /// Inserts each listed file into table1 of the DB named in textBox5 within one transaction. If
+        /// that file does not exist, nothing is written and no message is shown.
         /// </summary>
         private void sql_insert(List<string> files_Arraylists)
         {
@@ -1246,7 +1243,7 @@ namespace file_touroku
                 _Form1.Invoke(new progDelegate(_Form1.prog), new object[] { 0, 1 }); //プログレスバー
             }
 
-            string path1 = "path.db";
+            string path1 = _Form1.textBox5.Text;
             if (File.Exists(path1) == true)
             {
                 using (System.Data.SQLite.SQLiteConnection cn = new System.Data.SQLite.SQLiteConnection("Data Source=" + path1))
@@ -1314,7 +1311,7 @@ namespace file_touroku
                                 // empty text, date and size.
                                 if (System.IO.File.Exists(s_a_t_path) == true)
                                 {
-                                    if (Regex.IsMatch(s_a_t_path, @".(pdf|doc|docx)", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(s_a_t_path, @"\.(pdf|doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
                                         dokumo = true;
                                     }
@@ -1393,11 +1390,11 @@ namespace file_touroku
                                 if (dokumo == true)
                                 {
                                     //pdf・doc・docxファイルの処理
-                                    if (Regex.IsMatch(s_a_t_path, @".pdf", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(s_a_t_path, @"\.pdf$", RegexOptions.IgnoreCase) == true)
                                     {
                                         contents = pdf_reader(s_a_t_path);
                                     }
-                                    if (Regex.IsMatch(s_a_t_path, @".(doc|docx)", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(s_a_t_path, @"\.(doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
                                         contents = doc_reader(s_a_t_path);
                                     }

@@ -225,6 +225,12 @@ namespace file_search
             {
                 kensu2 = sheget_kensu2.ToString();
             }
+            // SQLite takes an offset only after a limit: an offset alone gets "limit -1", no limit.
+            if (m_limit.Length == 0 && m_limit2.Length > 0)
+            {
+                m_limit = " limit ";
+                kensu1 = "-1";
+            }
             #endregion
             ////////
             string fpath = _Form1.textBox6.Text;
@@ -246,7 +252,7 @@ namespace file_search
 
                     // Example with search set, sort 3, limit 50, offset 10: "select * from table1
                     // where text LIKE @keyword ORDER BY date DESC limit 50 offset 10". An offset
-                    // with no limit yields "offset N" without "limit", which SQLite rejects.
+                    // with no limit yields "limit -1 offset N".
                     string sql = "select * from table1" + m_where1 + m_where + sort_order + m_limit + kensu1 + m_limit2 + kensu2;
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), sql, 2);
                     dataTable = new DataTable("table1");
