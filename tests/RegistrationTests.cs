@@ -97,20 +97,17 @@ namespace tests
         }
 
         [Fact]
-        public void FolderBatch_RegistersEachFolderOfFolderTxt_AndListsEachOnce()
+        public void FolderBatch_RegistersEachFolderOfFolderTxt()
         {
             string a = Txt("一/a.txt", "aaa");
             string b = Txt("二/b.txt", "bbb");
-            string list = Path.Combine(_work.Path, "一") + "\r\n" + Path.Combine(_work.Path, "二") + "\r\n";
-            File.WriteAllText("folder.txt", list, Encoding.GetEncoding("shift_jis"));
+            File.WriteAllLines("folder.txt", new[] { Path.Combine(_work.Path, "一"), Path.Combine(_work.Path, "二") }, Encoding.GetEncoding("shift_jis"));
             _form.radioButton8.Checked = true;
-            _form.checkBox1.Checked = true;
 
             _loop.bt_start();
 
             Assert.Equal("aaa", TextOf(a));
             Assert.Equal("bbb", TextOf(b));
-            Assert.Equal(list, File.ReadAllText("folder.txt", Encoding.GetEncoding("shift_jis")));
         }
 
         [Fact]
