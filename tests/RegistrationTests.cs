@@ -78,6 +78,7 @@ namespace tests
             string utf8 = Txt("docs/utf8.txt", "これはUTF-8の日本語テキストです。");
             string sjis = Txt("docs/sjis.txt", "これはシフトJISの日本語テキストです。", "shift_jis");
             string euc = Txt("docs/euc.txt", "これはEUC-JPの日本語テキストです。", "euc-jp");
+            string cafe = Txt("docs/cafe.txt", "café");
             string bin = _work.Make("docs/bin.dat", new byte[] { 1, 0, 0, 0, 0, 2 });
             string pdf = _work.Make("docs/a.pdf", Pdf("Hello cherry"));
             string docx = Docx("docs/b.docx", "Word本文banana");
@@ -85,10 +86,11 @@ namespace tests
 
             _loop.bt_start();
 
-            Assert.Equal(5, Rows().Rows.Count);
+            Assert.Equal(6, Rows().Rows.Count);
             Assert.Equal("これはUTF-8の日本語テキストです。", TextOf(utf8));
             Assert.Equal("これはシフトJISの日本語テキストです。", TextOf(sjis));
             Assert.Equal("これはEUC-JPの日本語テキストです。", TextOf(euc));
+            Assert.Equal("café", TextOf(cafe));
             Assert.Null(TextOf(bin));
             Assert.Contains("Hello cherry", TextOf(pdf));
             Assert.Equal("Word本文banana", TextOf(docx));
@@ -132,6 +134,7 @@ namespace tests
             _loop.open_start(Path.Combine(_work.Path, "x"));
 
             Assert.Equal("opened", TextOf(a));
+            File.Open(a, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]
@@ -195,6 +198,13 @@ namespace tests
             _loop.open_start(folder);
             Assert.Equal(new[] { txt, log }, Rows().Rows.Cast<DataRow>().Select(r => (string)r["path"]));
             Assert.NotEqual(written, Rows().Rows[0]["date"]);
+
+            _form.checkBox8.Checked = false;
+            _form.checkBox4.Checked = true;
+            _form.textBox3.Text = "*.txt";
+            _loop.open_start(folder);
+            Assert.Empty(Rows().Rows);
+            Assert.True(_form.end_flag);
         }
 
         [Fact]
@@ -219,6 +229,20 @@ namespace tests
             Assert.True(_form.end_flag);
             Assert.Contains("終わりました。", log.Text);
             Assert.True(Rows().Rows.Count < 3000);
+        }
+
+        [Fact]
+        public void Stop_DuringTheInserts_KeepsTheRowsStoredBefore()
+        {
+            Txt("x/a.txt", "aaa");
+            Txt("x/b.txt", "bbb");
+            _form.checkBox8.Checked = true;
+            _form.textBox4.Text = "x";
+            _form.Controls.Find("textBox2", true)[0].TextChanged += (s, e) => _form.stop_flag = !Log().Contains("指定サイズ以上");
+
+            _loop.open_start(Path.Combine(_work.Path, "x"));
+
+            Assert.Single(Rows().Rows);
         }
 
         [Fact]

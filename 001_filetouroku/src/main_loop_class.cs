@@ -99,12 +99,20 @@ namespace file_touroku
 
                 // GetFiles builds the whole array before the loop starts, so there is no stop
                 // check during a long walk.
-                foreach (string file in Directory.GetFiles(folder_path, search_file_type, System.IO.SearchOption.AllDirectories))
+                // A subfolder that cannot be read ends the walk with its error in the log.
+                try
                 {
-                    if (File.Exists(file) == true)
+                    foreach (string file in Directory.GetFiles(folder_path, search_file_type, System.IO.SearchOption.AllDirectories))
                     {
-                        files_2.Add(file);
+                        if (File.Exists(file) == true)
+                        {
+                            files_2.Add(file);
+                        }
                     }
+                }
+                catch (Exception e)
+                {
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                 }
                 return files_2;
             }
@@ -120,12 +128,20 @@ namespace file_touroku
 
                 // EnumerateFiles yields paths as the walk proceeds instead of building the list
                 // first.
-                foreach (string file in Directory.EnumerateFiles(folder_path, search_file_type, System.IO.SearchOption.AllDirectories))
+                // A subfolder that cannot be read ends the walk with its error in the log.
+                try
                 {
-                    if (File.Exists(file) == true)
+                    foreach (string file in Directory.EnumerateFiles(folder_path, search_file_type, System.IO.SearchOption.AllDirectories))
                     {
-                        files_2.Add(file);
+                        if (File.Exists(file) == true)
+                        {
+                            files_2.Add(file);
+                        }
                     }
+                }
+                catch (Exception e)
+                {
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                 }
                 return files_2;
             }
@@ -411,6 +427,16 @@ namespace file_touroku
             if (_Form1.radioButton7.Checked == true)
             {
                 main_loop_sub();
+                // A stop makes main_loop_sub return before it stops the animation and sets
+                // end_flag, so both are done here for it.
+                if (_Form1.end_flag == false)
+                {
+                    if (_Form1.checkBox3.Checked == true)
+                    {
+                        _Form1.Invoke(new del_gif_anime(_Form1.gif_anime_stop));
+                    }
+                    _Form1.end_flag = true;
+                }
                 return;
             }
 
@@ -694,9 +720,18 @@ namespace file_touroku
                                         // In drive mode, the pattern from textBox3 is matched
                                         // against the file name only. In sql_insert it is matched
                                         // against the full path.
-                                        if (Regex.IsMatch(file_name, reg_fo, RegexOptions.IgnoreCase) == false)
+                                        try
                                         {
-                                            continue;
+                                            if (Regex.IsMatch(file_name, reg_fo, RegexOptions.IgnoreCase) == false)
+                                            {
+                                                continue;
+                                            }
+                                        }
+                                        catch (Exception e)
+                                        {
+                                            // An invalid pattern matches no file, so the loop ends here.
+                                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+                                            break;
                                         }
                                     }
 
@@ -823,7 +858,9 @@ namespace file_touroku
                                                     // encoding it picked.
                                                     Encoding enc = GetCode(File.ReadAllBytes(files_path));
 
-                                                    contents = File.ReadAllText(files_path, enc);
+                                                    // GetCode gives null when it cannot tell; the text is
+                                                    // then read as UTF-8.
+                                                    contents = File.ReadAllText(files_path, enc ?? Encoding.UTF8);
                                                 }
                                                 catch (Exception)
                                                 {
@@ -864,12 +901,11 @@ namespace file_touroku
                             //トランザクションのコミット
                             try
                             {
-                                // Commit failures are dropped silently here. sql_insert shows them
-                                // as a message.
                                 trans.Commit();
                             }
-                            catch (Exception)
+                            catch (Exception e)
                             {
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                             }
                         }
                     }
@@ -1263,21 +1299,10 @@ namespace file_touroku
                             int pro = 0;
                             foreach (var a_d_p in files_Arraylists)
                             {
-                                // A stop closes the connection and leaves the loop. Rows inserted
-                                // before it are then left to the commit step.
+                                // A stop leaves the loop. Rows inserted before it are then left
+                                // to the commit step.
                                 if (_Form1.stop_flag == false)
                                 {
-                                    if (cn != null)
-                                    {
-                                        try
-                                        {
-                                            cn.Close();
-                                        }
-                                        catch (Exception e)
-                                        {
-                                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
-                                        }
-                                    }
                                     break;
                                 }
 
@@ -1295,9 +1320,18 @@ namespace file_touroku
                                 {
 
                                     string reg_fo = _Form1.textBox3.Text;
-                                    if (Regex.IsMatch(s_a_t_path, reg_fo, RegexOptions.IgnoreCase) == false)
+                                    try
                                     {
-                                        continue;
+                                        if (Regex.IsMatch(s_a_t_path, reg_fo, RegexOptions.IgnoreCase) == false)
+                                        {
+                                            continue;
+                                        }
+                                    }
+                                    catch (Exception e)
+                                    {
+                                        // An invalid pattern matches no file, so the loop ends here.
+                                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+                                        break;
                                     }
                                 }
 
@@ -1410,7 +1444,9 @@ namespace file_touroku
                                         {
                                             Encoding enc = GetCode(File.ReadAllBytes(s_a_t_path));
 
-                                            contents = File.ReadAllText(s_a_t_path, enc);
+                                            // GetCode gives null when it cannot tell; the text is then
+                                            // read as UTF-8.
+                                            contents = File.ReadAllText(s_a_t_path, enc ?? Encoding.UTF8);
                                         }
                                         catch (Exception)
                                         {
@@ -1472,29 +1508,30 @@ namespace file_touroku
 
             try
             {
-                FileStream dir1 = File.OpenRead(filePath);
-
-                // The whole file is loaded into memory. Length is cast to int, so the buffer size
-                // follows that cast.
-                int length = (int)dir1.Length;
-                int count = 0;
-                byte[] byted = new byte[length];
-
-                int read = dir1.Read(byted, 0, length); //ファイル読んでーbyted配列に （byted:byte型の配列）
-
-                for (int i = 0; i < read; i++)
+                using (FileStream dir1 = File.OpenRead(filePath))
                 {
-                    if (byted[i] == 0)
+                    // The whole file is loaded into memory. Length is cast to int, so the buffer
+                    // size follows that cast.
+                    int length = (int)dir1.Length;
+                    int count = 0;
+                    byte[] byted = new byte[length];
+
+                    int read = dir1.Read(byted, 0, length); //ファイル読んでーbyted配列に （byted:byte型の配列）
+
+                    for (int i = 0; i < read; i++)
                     {
-                        count++;
-                        if (count == 4) //NULL文字が連続しているか調べる
+                        if (byted[i] == 0)
                         {
-                            return true;
+                            count++;
+                            if (count == 4) //NULL文字が連続しているか調べる
+                            {
+                                return true;
+                            }
                         }
-                    }
-                    else
-                    {
-                        count = 0;
+                        else
+                        {
+                            count = 0;
+                        }
                     }
                 }
             }

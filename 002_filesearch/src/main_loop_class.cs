@@ -257,6 +257,8 @@ namespace file_search
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), sql, 2);
                     dataTable = new DataTable("table1");
                     SQLiteDataAdapter sda = new SQLiteDataAdapter(sql, con);
+                    // The finally block disposes the adapter's command.
+                    cmd = sda.SelectCommand;
                     if (!String.IsNullOrEmpty(m_search))
                     {
                         // Wrapping in % makes this a substring match; any % or _ the user types
