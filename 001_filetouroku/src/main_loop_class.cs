@@ -46,7 +46,7 @@ namespace file_touroku
             // thread.
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { folder_path + "を取得します", 2 });
 
-            List<string> files_2 = new List<string>();
+            List<string> file_list = new List<string>();
 
             //-folder.txtに出力指定
             if (_Form1.checkBox1.Checked == true)
@@ -59,15 +59,15 @@ namespace file_touroku
             {
                 // Only this branch runs the shell and scrapes its text output. The branches below
                 // use the .NET directory enumeration.
-                string test_st_cmd = cmd_get(folder_path);
+                string cmd_output = cmd_get(folder_path);
 
                 List<string> output = new List<string>();
 
                 var reg = new reg_chu_Array_class(_Form1);
                 // The pattern takes everything from a drive letter and colon to the end of the
                 // line, so each full path in the dir listing becomes one item.
-                output = reg.reg_chu_kan_Array(test_st_cmd, @"([a-zA-Z]:\\.*)", output);
-                foreach (var asd in output)
+                output = reg.reg_chu_kan_Array(cmd_output, @"([a-zA-Z]:\\.*)", output);
+                foreach (var cmd_path in output)
                 {
                     // stop_flag false is the user's stop request. Files already collected are
                     // still returned.
@@ -77,12 +77,12 @@ namespace file_touroku
                     }
 
                     // dir /s /b lists folders as well as files, so File.Exists keeps only files.
-                    if (File.Exists(asd.Trim()) == true)
+                    if (File.Exists(cmd_path.Trim()) == true)
                     {
-                        files_2.Add(asd);
+                        file_list.Add(cmd_path);
                     }
                 }
-                return files_2;
+                return file_list;
             }
 
             //directory.getfilesによる一括取得
@@ -106,7 +106,7 @@ namespace file_touroku
                     {
                         if (File.Exists(file) == true)
                         {
-                            files_2.Add(file);
+                            file_list.Add(file);
                         }
                     }
                 }
@@ -114,7 +114,7 @@ namespace file_touroku
                 {
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                 }
-                return files_2;
+                return file_list;
             }
 
             //directory.Enumeratefilesによる一括取得
@@ -135,7 +135,7 @@ namespace file_touroku
                     {
                         if (File.Exists(file) == true)
                         {
-                            files_2.Add(file);
+                            file_list.Add(file);
                         }
                     }
                 }
@@ -143,11 +143,11 @@ namespace file_touroku
                 {
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                 }
-                return files_2;
+                return file_list;
             }
             // Reached when none of the three gathering options is selected, so the list comes back
             // empty.
-            return files_2;
+            return file_list;
         }
 
         /// <summary>
@@ -173,20 +173,20 @@ namespace file_touroku
                 }
             }
 
-            bool does = false;
+            bool found = false;
             if (folder_lin != null)
             {
                 try
                 {
                     if (folder_lin.Length != 0)
                     {
-                        foreach (string folder_cus in folder_lin)
+                        foreach (string folder_line in folder_lin)
                         {
                             // The loop has no break, so it scans every line even after a match is
                             // found.
-                            if (path.Equals(folder_cus) == true)
+                            if (path.Equals(folder_line) == true)
                             {
-                                does = true;
+                                found = true;
                             }
                         }
                     }
@@ -197,14 +197,14 @@ namespace file_touroku
                 }
             }
 
-            if (does == false)
+            if (found == false)
             {
-                StreamWriter folderReader = null;
+                StreamWriter folderWriter = null;
                 try
                 {
                     // true opens in append mode, so existing folder entries are kept.
-                    folderReader = new StreamWriter(lin_file, true, Encoding.GetEncoding("shift_jis"));
-                    folderReader.WriteLine(path);
+                    folderWriter = new StreamWriter(lin_file, true, Encoding.GetEncoding("shift_jis"));
+                    folderWriter.WriteLine(path);
                     return;
                 }
                 catch (Exception e)
@@ -214,11 +214,11 @@ namespace file_touroku
                 }
                 finally
                 {
-                    if (folderReader != null)
+                    if (folderWriter != null)
                     {
                         try
                         {
-                            folderReader.Close();
+                            folderWriter.Close();
                         }
                         catch (Exception e)
                         {
@@ -257,27 +257,27 @@ namespace file_touroku
 
             // Each line of folder.txt is a root folder to index. This is the same file that
             // write_text_sub appends to.
-            string lins = "folder.txt";
-            string[] foldering_files_lins = null;
-            if (System.IO.File.Exists(lins) == true)
+            string lin_file = "folder.txt";
+            string[] folder_lin = null;
+            if (System.IO.File.Exists(lin_file) == true)
             {
                 try
                 {
                     Encoding enc = Encoding.GetEncoding("shift_jis");
-                    foldering_files_lins = File.ReadAllLines(lins, enc);
+                    folder_lin = File.ReadAllLines(lin_file, enc);
                 }
                 catch (Exception e)
                 {
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
                 }
             }
-            if (foldering_files_lins != null)
+            if (folder_lin != null)
             {
                 try
                 {
-                    if (foldering_files_lins.Length != 0)
+                    if (folder_lin.Length != 0)
                     {
-                        foreach (string folderings in foldering_files_lins)
+                        foreach (string folder_line in folder_lin)
                         {
                             // Checked before each folder, so a stop skips the folders that remain.
                             if (_Form1.stop_flag == false)
@@ -285,12 +285,11 @@ namespace file_touroku
                                 break;
                             }
 
-                            List<string> folderings_files = new List<string>();
-                            folderings_files = folder_get(folderings);
+                            List<string> folder_files = folder_get(folder_line);
 
                             // Each folder is committed in its own transaction by sql_insert, so
                             // folders finished before a stop stay stored.
-                            sql_insert(folderings_files);
+                            sql_insert(folder_files);
                         }
                     }
                 }
@@ -374,9 +373,8 @@ namespace file_touroku
             }
 
 
-            List<string> start_folder_file_list_0 = new List<string>();
             //初期パスからファイルリストの作成
-            start_folder_file_list_0 = folder_get(folder);
+            List<string> start_folder_file_list_0 = folder_get(folder);
 
             //sqlに登録
             sql_insert(start_folder_file_list_0);
@@ -461,14 +459,14 @@ namespace file_touroku
         /// </summary>
         private bool IsAdministrator()
         {
-            WindowsPrincipal criteria = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-            return criteria.IsInRole(WindowsBuiltInRole.Administrator);
+            WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
+            return principal.IsInRole(WindowsBuiltInRole.Administrator);
         }
 
         //ドライブ一括取得
         private void main_loop_sub()
         {
-            string drye_et = _Form1.TextBox17.Text;
+            string drive_name = _Form1.TextBox17.Text;
 
             if (this.IsAdministrator() == false)
             {
@@ -478,16 +476,16 @@ namespace file_touroku
             }
 
             // An empty drive box ends the run without a message.
-            if (drye_et.Equals(""))
+            if (drive_name.Equals(""))
             {
                 return;
             }
 
             // Exactly one letter is accepted, for example "C". DriveInfo accepts a bare letter as
             // the drive name.
-            if (Regex.IsMatch(drye_et, "^[A-Za-z]$", RegexOptions.IgnoreCase) == false)
+            if (Regex.IsMatch(drive_name, "^[A-Za-z]$", RegexOptions.IgnoreCase) == false)
             {
-                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drye_et + " 入力されたドライブ名が不正です。"
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drive_name + " 入力されたドライブ名が不正です。"
                     , 2 });
                 return;
             }
@@ -507,7 +505,7 @@ namespace file_touroku
                 sql_class sql = new sql_class(_Form1);
                 sql.sql_del();
             }
-            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drye_et + "ドライブ：開始します。", 2 });
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drive_name + "ドライブ：開始します。", 2 });
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "mftを取得します。", 2 });
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "しばらく時間が掛かるのでお待ち下さい。", 2 });
 
@@ -521,7 +519,7 @@ namespace file_touroku
             //ドライブを指定し、NTFSリーダのインスタンスを作成
             try
             {
-                var driveInfo = new DriveInfo(drye_et);
+                var driveInfo = new DriveInfo(drive_name);
                 if (_Form1.stop_flag == false)
                 {
                     return;
@@ -544,7 +542,7 @@ namespace file_touroku
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
             }
 
-            int t_c_so = 0;
+            int file_count = 0;
 
             if (_Form1.stop_flag == false)
             {
@@ -560,7 +558,7 @@ namespace file_touroku
             int nc = 0;
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "mftの取得終了しました。", 2 });
 
-            // First pass over the nodes. nc counts every node, and t_c_so counts files only, for
+            // First pass over the nodes. nc counts every node, and file_count counts files only, for
             // the message. nc sets the progress maximum because the second loop steps once per
             // node, folders included.
             foreach (INode node in nodes)
@@ -572,14 +570,14 @@ namespace file_touroku
                 nc++;
                 if ((node.Attributes & NodeAttributes.Directory) == 0)
                 {
-                    t_c_so++;
+                    file_count++;
                 }
             }
             if (_Form1.stop_flag == false)
             {
                 return;
             }
-            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "ファイル数：" + t_c_so, 2 });
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "ファイル数：" + file_count, 2 });
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "DBに登録開始します。", 2 });
 
 
@@ -780,14 +778,14 @@ namespace file_touroku
                                     }
 
                                     //テキストボックスの中身の取得
-                                    bool getfalg = false;
+                                    bool doc_flag = false;
                                     if (Regex.IsMatch(files_path, @"\.(pdf|doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
-                                        getfalg = true;
+                                        doc_flag = true;
                                     }
 
                                     //文字取得対象から外れるファイルはスルー
-                                    if (!((IsBinaryFile(files_path) == true) && getfalg == false))
+                                    if (!((IsBinaryFile(files_path) == true) && doc_flag == false))
                                     {
 
                                         //日付の取得
@@ -827,7 +825,7 @@ namespace file_touroku
 
                                         //テキストファイル読み込み
                                         string contents = "";
-                                        if (getfalg == true)
+                                        if (doc_flag == true)
                                         {
                                             //pdf・doc・docxファイルの処理
                                             if (Regex.IsMatch(files_path, @"\.pdf$", RegexOptions.IgnoreCase) == true)
@@ -847,7 +845,7 @@ namespace file_touroku
                                             return;
                                         }
 
-                                        if (getfalg == false)
+                                        if (doc_flag == false)
                                         {
                                             if (System.IO.File.Exists(files_path) == true)
                                             {
@@ -931,7 +929,7 @@ namespace file_touroku
                 _Form1.Invoke(new del_gif_anime(_Form1.gif_anime_stop));
             }
 
-            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drye_et + "ドライブ：終わりました", 2 });
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { drive_name + "ドライブ：終わりました", 2 });
 
 
             sw.Stop();
@@ -976,12 +974,12 @@ namespace file_touroku
             List<string> single_Folder_file_list_0 = new List<string>();
 
             // combo_text_read returns the folder chosen on the form.
-            string sigle_folder = _Form1.combo_text_read();
-            if (String.IsNullOrEmpty(sigle_folder) == true)
+            string single_folder = _Form1.combo_text_read();
+            if (String.IsNullOrEmpty(single_folder) == true)
             {
                 return;
             }
-            if (Directory.Exists(sigle_folder) == false)
+            if (Directory.Exists(single_folder) == false)
             {
                 return;
             }
@@ -1004,10 +1002,10 @@ namespace file_touroku
                 sql.sql_del();
             }
 
-            if (Directory.Exists(sigle_folder) == true)
+            if (Directory.Exists(single_folder) == true)
             {
                 //初期パスからファイルリストの作成・一括取得
-                single_Folder_file_list_0 = folder_get(sigle_folder);
+                single_Folder_file_list_0 = folder_get(single_folder);
             }
 
             //sqlに登録
@@ -1272,7 +1270,7 @@ namespace file_touroku
         {
 
             //doc・docxファイルを読み込むか否か
-            bool dokumo = false;
+            bool doc_flag = false;
 
             if (_Form1.checkBox3.Checked == true)
             {
@@ -1297,7 +1295,7 @@ namespace file_touroku
                                 _Form1.Invoke(new progDelegate(_Form1.prog), new object[] { files_Arraylists.Count, 2 }); //プログレスバー
                             }
                             int pro = 0;
-                            foreach (var a_d_p in files_Arraylists)
+                            foreach (var item in files_Arraylists)
                             {
                                 // A stop leaves the loop. Rows inserted before it are then left
                                 // to the commit step.
@@ -1306,10 +1304,10 @@ namespace file_touroku
                                     break;
                                 }
 
-                                dokumo = false;
+                                doc_flag = false;
                                 // Trim removes the trailing "\r" that cmd output leaves after the
                                 // regex split. Without it, File.Exists fails on those paths.
-                                string s_a_t_path = a_d_p.Trim();
+                                string files_path = item.Trim();
                                 pro++;
                                 // Unlike the reset above, this update runs even when checkBox3 is
                                 // off.
@@ -1322,7 +1320,7 @@ namespace file_touroku
                                     string reg_fo = _Form1.textBox3.Text;
                                     try
                                     {
-                                        if (Regex.IsMatch(s_a_t_path, reg_fo, RegexOptions.IgnoreCase) == false)
+                                        if (Regex.IsMatch(files_path, reg_fo, RegexOptions.IgnoreCase) == false)
                                         {
                                             continue;
                                         }
@@ -1343,15 +1341,15 @@ namespace file_touroku
 
                                 // A path that no longer exists still goes on to be inserted, with
                                 // empty text, date and size.
-                                if (System.IO.File.Exists(s_a_t_path) == true)
+                                if (System.IO.File.Exists(files_path) == true)
                                 {
-                                    if (Regex.IsMatch(s_a_t_path, @"\.(pdf|doc|docx)$", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(files_path, @"\.(pdf|doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
-                                        dokumo = true;
+                                        doc_flag = true;
                                     }
 
                                     //バイナリかつdoc・docxファイル以外はスルー
-                                    if ((IsBinaryFile(s_a_t_path) == true) && dokumo == false)
+                                    if ((IsBinaryFile(files_path) == true) && doc_flag == false)
                                     {
                                         continue;
                                     }
@@ -1361,17 +1359,17 @@ namespace file_touroku
                                     {
                                         if (_Form1.radioButton1.Checked == true)
                                         {
-                                            date_str = System.IO.File.GetLastWriteTime(s_a_t_path).ToString(); //更新日時
+                                            date_str = System.IO.File.GetLastWriteTime(files_path).ToString(); //更新日時
                                         }
                                         if (_Form1.radioButton2.Checked == true)
                                         {
-                                            date_str = System.IO.File.GetLastAccessTime(s_a_t_path).ToString(); //アクセス日時
+                                            date_str = System.IO.File.GetLastAccessTime(files_path).ToString(); //アクセス日時
                                         }
                                         if (_Form1.radioButton3.Checked == true)
                                         {
-                                            date_str = System.IO.File.GetCreationTime(s_a_t_path).ToString(); //作成日時
+                                            date_str = System.IO.File.GetCreationTime(files_path).ToString(); //作成日時
                                         }
-                                        System.IO.FileInfo fileInfo = new System.IO.FileInfo(s_a_t_path);
+                                        System.IO.FileInfo fileInfo = new System.IO.FileInfo(files_path);
 
                                         sizeget = fileInfo.Length;
                                         size_str = sizeget.ToString();
@@ -1409,11 +1407,11 @@ namespace file_touroku
                                 }
 
 
-                                string s_a_t_pathb = "";
+                                string file_name = "";
 
                                 try
                                 {
-                                    s_a_t_pathb = System.IO.Path.GetFileName(s_a_t_path); //ファイル名
+                                    file_name = System.IO.Path.GetFileName(files_path); //ファイル名
                                 }
                                 catch (Exception e)
                                 {
@@ -1421,32 +1419,32 @@ namespace file_touroku
                                 }
 
                                 //テキストファイル読み込み
-                                if (dokumo == true)
+                                if (doc_flag == true)
                                 {
                                     //pdf・doc・docxファイルの処理
-                                    if (Regex.IsMatch(s_a_t_path, @"\.pdf$", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(files_path, @"\.pdf$", RegexOptions.IgnoreCase) == true)
                                     {
-                                        contents = pdf_reader(s_a_t_path);
+                                        contents = pdf_reader(files_path);
                                     }
-                                    if (Regex.IsMatch(s_a_t_path, @"\.(doc|docx)$", RegexOptions.IgnoreCase) == true)
+                                    if (Regex.IsMatch(files_path, @"\.(doc|docx)$", RegexOptions.IgnoreCase) == true)
                                     {
-                                        contents = doc_reader(s_a_t_path);
+                                        contents = doc_reader(files_path);
                                     }
 
                                 }
 
-                                if (dokumo == false)
+                                if (doc_flag == false)
                                 {
-                                    if (System.IO.File.Exists(s_a_t_path) == true)
+                                    if (System.IO.File.Exists(files_path) == true)
                                     {
 
                                         try
                                         {
-                                            Encoding enc = GetCode(File.ReadAllBytes(s_a_t_path));
+                                            Encoding enc = GetCode(File.ReadAllBytes(files_path));
 
                                             // GetCode gives null when it cannot tell; the text is then
                                             // read as UTF-8.
-                                            contents = File.ReadAllText(s_a_t_path, enc ?? Encoding.UTF8);
+                                            contents = File.ReadAllText(files_path, enc ?? Encoding.UTF8);
                                         }
                                         catch (Exception)
                                         {
@@ -1462,8 +1460,8 @@ namespace file_touroku
                                     // the batch.
                                     cm.CommandText = "INSERT INTO table1 (name,path,text, size,date) VALUES (@name,@path,@text,@size,@date)";
                                     cm.Parameters.Clear();
-                                    cm.Parameters.AddWithValue("@name", s_a_t_pathb);
-                                    cm.Parameters.AddWithValue("@path", s_a_t_path);
+                                    cm.Parameters.AddWithValue("@name", file_name);
+                                    cm.Parameters.AddWithValue("@path", files_path);
                                     cm.Parameters.AddWithValue("@text", contents);
                                     cm.Parameters.AddWithValue("@size", size_str);
                                     cm.Parameters.AddWithValue("@date", date_str);
@@ -1508,15 +1506,15 @@ namespace file_touroku
 
             try
             {
-                using (FileStream dir1 = File.OpenRead(filePath))
+                using (FileStream stream = File.OpenRead(filePath))
                 {
                     // The whole file is loaded into memory. Length is cast to int, so the buffer
                     // size follows that cast.
-                    int length = (int)dir1.Length;
+                    int length = (int)stream.Length;
                     int count = 0;
                     byte[] byted = new byte[length];
 
-                    int read = dir1.Read(byted, 0, length); //ファイル読んでーbyted配列に （byted:byte型の配列）
+                    int read = stream.Read(byted, 0, length); //ファイル読んでーbyted配列に （byted:byte型の配列）
 
                     for (int i = 0; i < read; i++)
                     {
@@ -1551,8 +1549,7 @@ namespace file_touroku
             int len = bytes.Length;
             byte b1, b2, b3, b4;
 
-            //Encode bool er4434
-            bool er4434 = false;
+            bool binary = false;
 
             //Is it UTF-16?
             for (int i = 0; i < len; i++)
@@ -1563,7 +1560,7 @@ namespace file_touroku
                 if (b1 <= 0x06 || b1 == 0x7F || b1 == 0xFF)
                 {
                     //Found Binary..
-                    er4434 = true;
+                    binary = true;
                     if (b1 == 0x00 && i < len - 1 && bytes[i + 1] <= 0x7F)
                     {
                         //For little endian. but it's just a guess....
@@ -1573,7 +1570,7 @@ namespace file_touroku
             }
 
             // Marker bytes without the UTF-16 pattern end the check with null.
-            if (er4434 == true)
+            if (binary == true)
             {
                 return null;
             }
@@ -1597,7 +1594,7 @@ namespace file_touroku
                 return Encoding.ASCII;
             }
 
-            //Is it Note: ISO-2022-JP?
+            //Is it ISO-2022-JP?
             for (int i = 0; i < len - 2; i++)
             {
                 b1 = bytes[i];
