@@ -40,7 +40,7 @@ namespace file_search
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex.Message, 2);
                 }
             }
-            bool ff = false;
+            bool found = false;
             if (text1!=null)
             {
                 try
@@ -51,7 +51,7 @@ namespace file_search
                         {
                             if (keyword.Equals(val))
                             {
-                                ff=true;
+                                found=true;
                             }
 
                         }
@@ -63,7 +63,7 @@ namespace file_search
                 }
             }
 
-            if (ff==false)
+            if (found==false)
             {
                 System.IO.StreamWriter sr=null;
                 try
@@ -106,46 +106,46 @@ namespace file_search
             System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
             sw.Start();
             ////////並び順
-            int se1 = _Form1.sort_read();
+            int sort_code = _Form1.sort_read();
             // Any sort code outside 1 to 8 leaves this empty and rows come back in the database's
             // own order.
             string sort_order = "";
-            if (se1 == 1)
+            if (sort_code == 1)
             {
                 //サイズ大きい順
                 sort_order = " ORDER BY size DESC";
             }
-            if (se1 == 2)
+            if (sort_code == 2)
             {
                 //サイズ小さい順
                 sort_order = " ORDER BY size ASC";
             }
-            if (se1 == 3)
+            if (sort_code == 3)
             {
                 //日付新しい順
                 sort_order = " ORDER BY date DESC";
             }
-            if (se1 == 4)
+            if (sort_code == 4)
             {
                 //日付古い順
                 sort_order = " ORDER BY date ASC";
             }
-            if (se1 == 5)
+            if (sort_code == 5)
             {
                 //ファイル名昇順
                 sort_order = " ORDER BY name ASC";
             }
-            if (se1 == 6)
+            if (sort_code == 6)
             {
                 //ファイル名降順
                 sort_order = " ORDER BY name DESC";
             }
-            if (se1 == 7)
+            if (sort_code == 7)
             {
                 //パス昇順
                 sort_order = " ORDER BY path ASC";
             }
-            if (se1 == 8)
+            if (sort_code == 8)
             {
                 //パス降順
                 sort_order = " ORDER BY path DESC";
@@ -159,12 +159,12 @@ namespace file_search
             {
                 m_where1 = " where";
             }
-            string kensho_mode = "text";
+            string search_column = "text";
             if (!String.IsNullOrEmpty(m_search))
             {
                 // The search text is bound as a parameter, not spliced into the SQL; only fixed
                 // column names and sort clauses are concatenated.
-                m_where = " " + kensho_mode + " LIKE @keyword";
+                m_where = " " + search_column + " LIKE @keyword";
                 if (_Form1.ローディングアニメToolStripMenuItem.Checked == true)
                 {
                     write_text_sub(m_search);
@@ -173,11 +173,11 @@ namespace file_search
             ////////必要な件数欄の処理
             #region 件数欄処理
             string m_limit = "";
-            string m_limit2 = "";
+            string m_offset = "";
             // These defaults of 100 matter only when the box is non-empty but unparseable: the
             // clause keyword is already set, so a bad entry becomes limit 100 or offset 100.
-            Int32 sheget_kensu1 = 100;
-            Int32 sheget_kensu2 = 100;
+            Int32 kensu1_num = 100;
+            Int32 kensu2_num = 100;
             string kensu1 = _Form1.textBox1.Text;
             string kensu2 = _Form1.textBox3.Text;
             if (!String.IsNullOrEmpty(kensu1))
@@ -186,17 +186,17 @@ namespace file_search
             }
             if (!String.IsNullOrEmpty(kensu2))
             {
-                m_limit2 = " offset ";
+                m_offset = " offset ";
             }
             try
             {
                 if (!String.IsNullOrEmpty(kensu1))
                 {
-                    sheget_kensu1 = Int32.Parse(kensu1);
+                    kensu1_num = Int32.Parse(kensu1);
                 }
                 if (!String.IsNullOrEmpty(kensu2))
                 {
-                    sheget_kensu2 = Int32.Parse(kensu2);
+                    kensu2_num = Int32.Parse(kensu2);
                 }
             }
             catch (Exception e5)
@@ -205,28 +205,28 @@ namespace file_search
             }
             // Zero drops the clause entirely: limit 0 would return no rows, so 0 means no limit
             // here, and offset 0 is the same as none.
-            if (sheget_kensu1 == 0)
+            if (kensu1_num == 0)
             {
                 kensu1 = "";
                 m_limit = "";
             }
-            if (sheget_kensu2 == 0)
+            if (kensu2_num == 0)
             {
                 kensu2 = "";
-                m_limit2 = "";
+                m_offset = "";
             }
             // Re-rendering from the parsed value normalises the text, e.g. " 50" becomes "50" and
             // "abc" becomes the default "100".
             if (m_limit.Length > 0)
             {
-                kensu1 = sheget_kensu1.ToString();
+                kensu1 = kensu1_num.ToString();
             }
-            if (m_limit2.Length > 0)
+            if (m_offset.Length > 0)
             {
-                kensu2 = sheget_kensu2.ToString();
+                kensu2 = kensu2_num.ToString();
             }
             // SQLite takes an offset only after a limit: an offset alone gets "limit -1", no limit.
-            if (m_limit.Length == 0 && m_limit2.Length > 0)
+            if (m_limit.Length == 0 && m_offset.Length > 0)
             {
                 m_limit = " limit ";
                 kensu1 = "-1";
@@ -242,7 +242,6 @@ namespace file_search
             {
                 SQLiteConnection con = null;
                 SQLiteCommand cmd = null;
-                SQLiteDataReader dr = null;
                 try
                 {
 
@@ -253,7 +252,7 @@ namespace file_search
                     // Example with search set, sort 3, limit 50, offset 10: "select * from table1
                     // where text LIKE @keyword ORDER BY date DESC limit 50 offset 10". An offset
                     // with no limit yields "limit -1 offset N".
-                    string sql = "select * from table1" + m_where1 + m_where + sort_order + m_limit + kensu1 + m_limit2 + kensu2;
+                    string sql = "select * from table1" + m_where1 + m_where + sort_order + m_limit + kensu1 + m_offset + kensu2;
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), sql, 2);
                     dataTable = new DataTable("table1");
                     SQLiteDataAdapter sda = new SQLiteDataAdapter(sql, con);
@@ -288,11 +287,9 @@ namespace file_search
                 }
                 finally
                 {
-                    //DataReader、Connectionを解放する
+                    //Connection、Commandを解放する
                     try
                     {
-                        if (dr != null)
-                            dr.Close();
                         if (con != null)
                             con.Close();
                         if (cmd != null)
